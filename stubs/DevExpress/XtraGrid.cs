@@ -29,7 +29,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView();
+            Grid = new ViewGrid();
             Grid.Dock = DockStyle.Fill;
             Grid.ReadOnly = true;
             Grid.AutoGenerateColumns = false;
@@ -38,12 +38,16 @@ namespace DevExpress.XtraGrid
             Grid.AllowUserToResizeRows = false;
             Grid.MultiSelect = false;
             Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            Grid.CurrentCellChanged += (sender, e) => (mainView as GridView)?.OnGridCurrentCellChanged();
-            Grid.HandleCreated += (sender, e) => (mainView as GridView)?.SyncCurrentCell();
+            Grid.CurrentCellChanged += (sender, e) =>
+            {
+                if (!Grid.Rebinding)
+                    (mainView as GridView)?.OnGridCurrentCellChanged();
+            };
+            Grid.Rebound += (sender, e) => (mainView as GridView)?.SyncCurrentCell();
             Controls.Add(Grid);
         }
 
-        internal DataGridView Grid { get; }
+        internal ViewGrid Grid { get; }
 
         public ItemCollection<BaseView> ViewCollection { get; } = new ItemCollection<BaseView>();
 
@@ -89,6 +93,45 @@ namespace DevExpress.XtraGrid
 
         public void EndInit()
         {
+        }
+    }
+
+    /// <summary>
+    /// Mono's DataGridView moves its current cell to the first row when its handle is made or its
+    /// binding context changes; such moves are no user's choice, so the focused row is put back.
+    /// </summary>
+    internal sealed class ViewGrid : DataGridView
+    {
+        public bool Rebinding { get; private set; }
+
+        public event EventHandler Rebound;
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            Rebinding = true;
+            try
+            {
+                base.OnHandleCreated(e);
+            }
+            finally
+            {
+                Rebinding = false;
+            }
+            Rebound?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            Rebinding = true;
+            try
+            {
+                base.OnBindingContextChanged(e);
+            }
+            finally
+            {
+                Rebinding = false;
+            }
+            Rebound?.Invoke(this, EventArgs.Empty);
         }
     }
 
