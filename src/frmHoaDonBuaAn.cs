@@ -31,7 +31,7 @@ namespace qlmamnon
         /// Set only by ReadConfigFile when Config.xml has a P_kho element; xoaSuatan restores stock
         /// only when it equals "True".
         /// </summary>
-        string sdkho = "";
+        internal string sdkho = "";
         public void frmHoaDonBuaAn_Load(object sender, EventArgs e)
         {
             T_Pro = new T_Process();
@@ -87,6 +87,7 @@ namespace qlmamnon
                     if (reader.LocalName.Equals("P_kho"))
                     {
                         sdkho = reader.ReadElementString();
+                        reader.Close();
                         return sdkho;
                     }
                 }
@@ -97,7 +98,7 @@ namespace qlmamnon
         }
         private void endPro()
         {
-            foreach (Process pro in Process.GetProcesses())
+            foreach (Process pro in Process.GetProcessesByName("EXCEL"))
             {
                 if (pro.ProcessName.StartsWith("EXCEL"))
                 {
@@ -241,7 +242,7 @@ namespace qlmamnon
                 // Only the first T_truonghoc row is used; an empty table makes Rows[0] throw.
                 data = data.Replace("{tenphonggiaoduc}", dtTruonghoc.Rows[0]["phonggiaoduc"].ToString());
                 data = data.Replace("{tentruong}",dtTruonghoc.Rows[0]["tentruong"].ToString());
-                data = data.Replace("{day}", ThuTV(DateTime.Now.DayOfWeek.ToString()));
+                data = data.Replace("{day}", ThuTV(Convert.ToDateTime(drHD["ngayxuat"].ToString()).DayOfWeek.ToString()));
                 data = data.Replace("{date}", Convert.ToDateTime(this.advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString()).ToShortDateString());
                 data = data.Replace("{loaihinh}", cboLoaihinh.Text);
                 data = data.Replace("{tongtre}", drHD["sosuat"].ToString());
@@ -371,7 +372,7 @@ namespace qlmamnon
 
                 data = data.Replace("{tenphonggiaoduc}", dtTruonghoc.Rows[0]["phonggiaoduc"].ToString());
                 data = data.Replace("{tentruong}", dtTruonghoc.Rows[0]["tentruong"].ToString());
-                data = data.Replace("{day}", ThuTV(DateTime.Now.DayOfWeek.ToString()));
+                data = data.Replace("{day}", ThuTV(Convert.ToDateTime(drHD["ngayxuat"].ToString()).DayOfWeek.ToString()));
                 data = data.Replace("{date}", Convert.ToDateTime(this.advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString()).ToShortDateString());
                 data = data.Replace("{loaihinh}", cboLoaihinh.Text);
                 
@@ -644,7 +645,7 @@ namespace qlmamnon
                 DataRow drHD = this.advBandedGridView1.GetFocusedDataRow();
                 data = data.Replace("{tenphonggiaoduc}", dtTruonghoc.Rows[0]["phonggiaoduc"].ToString());
                 data = data.Replace("{tentruong}", dtTruonghoc.Rows[0]["tentruong"].ToString());
-                data = data.Replace("{day}", ThuTV(DateTime.Now.DayOfWeek.ToString()));
+                data = data.Replace("{day}", ThuTV(Convert.ToDateTime(drHD["ngayxuat"].ToString()).DayOfWeek.ToString()));
                 data = data.Replace("{date}", Convert.ToDateTime(this.advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString()).ToShortDateString());
                 
                 file_write("excel/bcdc_tonghop.xml", data);

@@ -219,12 +219,11 @@ namespace qlmamnon
                 // header rows that follow it span the nursery and preschool quantity columns.
                 string Row = @"<Row>    <Cell ss:MergeAcross=""7"" ss:StyleID=""s109""><Data ss:Type=""String""></Data></Cell>    <Cell ss:StyleID=""s65""/>    <Cell ss:StyleID=""s65""/>   </Row><Row>    <Cell ss:StyleID=""s65""/>    <Cell ss:StyleID=""m31193300""><Data ss:Type=""String"">{loai}</Data></Cell>    <Cell ss:StyleID=""s65""/></Row><Row><Cell ss:MergeDown=""1"" ss:StyleID=""m31193280""><Data ss:Type=""String"">STT</Data></Cell><Cell ss:MergeDown=""1"" ss:StyleID=""m31193300""><Data ss:Type=""String"">Tên thực phẩm</Data></Cell><Cell ss:MergeDown=""1"" ss:StyleID=""m31193320""><Data ss:Type=""String"">Đơn vị</Data></Cell><Cell ss:MergeAcross=""1"" ss:StyleID=""s110""><Data ss:Type=""String"">Số lượng</Data></Cell><Cell ss:MergeDown=""1"" ss:StyleID=""m31193360""><Data ss:Type=""String"">Tổng</Data></Cell><Cell ss:MergeDown=""1"" ss:StyleID=""m31193056""><Data ss:Type=""String"">Đơn giá</Data></Cell><Cell ss:MergeDown=""1"" ss:StyleID=""m31193076""><Data ss:Type=""String"">Thành tiền</Data></Cell></Row><Row><Cell ss:Index=""4"" ss:StyleID=""s72""><Data ss:Type=""String"">Nhà trẻ</Data></Cell><Cell ss:StyleID=""s72""><Data ss:Type=""String"">Mẫu giáo</Data></Cell></Row>";
                 string content = "";
+                // The opening balance comes from the newest invoice of the day, as in the month export.
+                song_tronhom = float.Parse(data_hoadonbuaan.Rows[0]["sodudaungay"].ToString());
                 System.Data.DataRow[] data_rows = data_hoadonbuaan.Select("loai='sang'");
                 if (data_rows.Length != 0)
                 {
-                    // The opening balance is read only from the breakfast invoice. A day with no
-                    // breakfast keeps it at 0 in the footer.
-                    song_tronhom = float.Parse(data_rows[0]["sodudaungay"].ToString());
                     content += Row.Replace("{loai}", "BỮA SÁNG");
                     // rowcount is passed by reference so that it accumulates across meals. The
                     // footer in this method does not use it.
@@ -259,8 +258,8 @@ namespace qlmamnon
                 ft = ft.Replace("{DuocChi}", song_antronhom.ToString());
                 // The footer's relative reference to the total cell is replaced by the literal
                 // total. Because a fixed offset would not match a sheet whose row count varies,
-                // the figure is written as a value instead.
-                ft = ft.Replace("=R[-10]C[5]", tongtien.ToString());
+                // the figure is written as a constant formula instead.
+                ft = ft.Replace("=R[-10]C[5]", "=" + tongtien.ToString());
                 ft += "\n</Workbook>";
 
                 file_append("excel/sochongay.xml", ft);
@@ -403,8 +402,8 @@ namespace qlmamnon
 
                     // A column is missing when every invoice of the meal belongs to one age group,
                     // so that side is written as 0.
-                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong") ? datarow["soluong"].ToString() : "0") + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao") ? datarow["soluong_Maugiao"].ToString() : "0") + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong") ? Convert.ToDouble("0" + datarow["soluong"].ToString()) : 0) + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao") ? Convert.ToDouble("0" + datarow["soluong_Maugiao"].ToString()) : 0) + "</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s68\" ss:Formula=\"=SUM(RC[-2]:RC[-1])\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s73\"><Data ss:Type=\"Number\">" + datarow["dongia"].ToString() + "</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s74\" ss:Formula=\"=RC[-2]*RC[-1]\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
@@ -446,8 +445,8 @@ namespace qlmamnon
                     content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
 
-                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_kho") ? datarow["soluong_kho"].ToString() : "0") + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao_kho") ? datarow["soluong_Maugiao_kho"].ToString() : "0") + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_kho") ? Convert.ToDouble("0" + datarow["soluong_kho"].ToString()) : 0) + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao_kho") ? Convert.ToDouble("0" + datarow["soluong_Maugiao_kho"].ToString()) : 0) + "</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s68\" ss:Formula=\"=SUM(RC[-2]:RC[-1])\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s73\"><Data ss:Type=\"Number\">" + datarow["dongia_kho"].ToString() + "</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s74\" ss:Formula=\"=RC[-2]*RC[-1]\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
@@ -500,6 +499,7 @@ namespace qlmamnon
                 {
                     rowcount = 0;
                     row_number_ngay = 0;
+                    song_antronhom = 0;
                     // The day string is parsed with the current culture, so the "d/M/yyyy" order
                     // has to match that culture's short date pattern.
                     string curday = DateTime.Parse(day + "/" + ngay.Month.ToString() + "/" + ngay.Year).ToShortDateString();
@@ -608,8 +608,8 @@ namespace qlmamnon
                                 content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
 
-                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong") ? datarow["soluong"].ToString() : "0") + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao") ? datarow["soluong_Maugiao"].ToString() : "0") + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong") ? Convert.ToDouble("0" + datarow["soluong"].ToString()) : 0) + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao") ? Convert.ToDouble("0" + datarow["soluong_Maugiao"].ToString()) : 0) + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s68\" ss:Formula=\"=SUM(RC[-2]:RC[-1])\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s73\"><Data ss:Type=\"Number\">" + datarow["dongia"].ToString() + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s74\" ss:Formula=\"=RC[-2]*RC[-1]\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
@@ -647,8 +647,8 @@ namespace qlmamnon
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row_number_ngay + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_kho") ? datarow["soluong_kho"].ToString() : "0") + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao_kho") ? datarow["soluong_Maugiao_kho"].ToString() : "0") + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_kho") ? Convert.ToDouble("0" + datarow["soluong_kho"].ToString()) : 0) + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao_kho") ? Convert.ToDouble("0" + datarow["soluong_Maugiao_kho"].ToString()) : 0) + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s68\" ss:Formula=\"=SUM(RC[-2]:RC[-1])\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s73\"><Data ss:Type=\"Number\">" + datarow["dongia_kho"].ToString() + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s74\" ss:Formula=\"=RC[-2]*RC[-1]\"><Data ss:Type=\"Number\">0</Data></Cell>\n";
@@ -664,8 +664,6 @@ namespace qlmamnon
                         content += " <Row><Cell ss:StyleID=\"s68\"/>\n<Cell ss:StyleID=\"s66\"/>\n<Cell ss:StyleID=\"s68\"/>\n<Cell ss:StyleID=\"s67\"/>\n<Cell ss:StyleID=\"s67\"/>\n<Cell ss:StyleID=\"s68\"/>\n<Cell ss:StyleID=\"s73\"/>\n<Cell ss:StyleID=\"s74\"/>\n</Row>\n<Row ss:AutoFitHeight=\"0\" ss:Height=\"18\">\n<Cell ss:MergeAcross=\"6\" ss:StyleID=\"m37353928\">\n<Data ss:Type=\"String\">Tổng tiền  </Data></Cell>\n<Cell ss:StyleID=\"s77\" ss:Formula=\"=SUM(R[-" + (row_number_ngay + 1) + "]C:R[-2]C)\">\n<Data ss:Type=\"Number\">0</Data></Cell>\n</Row>";
                         ct += content;
                         string ft = file_read("excel/Footer_Sochongay.xml");
-                        // song_antronhom is not reset between days, so each day's footer shows a
-                        // running total since the start of the month.
                         foreach (DataRow _rows in data_hoadonbuaan.Rows)
                         {
                             song_antronhom = song_antronhom + float.Parse(_rows["sosuat"].ToString()) * float.Parse(_rows["dinhmuc"].ToString());
@@ -689,7 +687,7 @@ namespace qlmamnon
              
                     // The whole month is written in one pass once every day has been processed.
                     file_write("excel/sochongay.xml", ct);
-                
+                SendReport.CreateAndFixReport(System.IO.Path.Combine(Application.StartupPath + @"\excel\sochongay.xml"), "SoCho_" + String.Format("{0:yyyy-MM}", ngay));
                 Process.Start("excel.exe", @"excel/sochongay.xml");   
                 
                 this.disablePB();

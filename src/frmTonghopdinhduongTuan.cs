@@ -28,12 +28,11 @@ namespace qlmamnon
 
         }
         /// <summary>
-        /// Kills every process whose name starts with "EXCEL", with no check on which file it has
-        /// open.
+        /// Kills every process named "EXCEL", with no check on which file it has open.
         /// </summary>
         private void endPro()
         {
-            foreach (Process p in Process.GetProcesses())
+            foreach (Process p in Process.GetProcessesByName("EXCEL"))
             {
                 if (p.ProcessName.StartsWith("EXCEL"))
                 {
@@ -84,8 +83,9 @@ namespace qlmamnon
             dtNow = date;
             // Monday is the anchor. DayOfWeek runs from Sunday = 0 to Saturday = 6, so delta is
             // the number of days back to Monday. Example: a Wednesday gives delta 2, so t2 = date
-            // - 2 and t7 = date + 3. A Sunday gives delta -1, so t2 is the following day.
-            double delta = (int)dtNow.DayOfWeek - 1;
+            // - 2 and t7 = date + 3. A Sunday gives delta 6, so it belongs to the week that ends
+            // on it.
+            double delta = ((int)dtNow.DayOfWeek + 6) % 7;
             t2 = dtNow.AddDays(-delta);
 
             t3 = dtNow.AddDays(1 - delta);
@@ -174,43 +174,43 @@ namespace qlmamnon
                     length++;
                     body = body + "<Row>\n<Cell ss:StyleID=\"s85\"><Data ss:Type=\"Number\">" + length + "</Data></Cell>\n<Cell ss:StyleID=\"s88\"><Data ss:Type=\"String\">" + drow["tenthucan"].ToString() + "</Data></Cell>\n";
 
-                    // Each of the six day queries filters a single date. Only the first returned
-                    // row is shown, so when one food appears on several invoices that day, only
-                    // one quantity reaches the cell. An empty result writes a blank string cell,
-                    // which keeps the column count fixed.
+                    // Each of the six day queries filters a single date. The cell shows the sum of
+                    // the returned rows, so a food on several invoices that day shows its total.
+                    // An empty result writes a blank string cell, which keeps the column count
+                    // fixed.
                     dtChitiethoadon = T_Pro.getData("SELECT ((soluong + soluong_kho)* tylequydoi) as soluongtinh, (soluong + soluong_kho) as soluong from (D_hoadonbuaan_chitiet inner join D_hoadonbuaan on D_hoadonbuaan_chitiet.sohoadon = D_hoadonbuaan.id) inner join D_thanhphanhoahoc on D_thanhphanhoahoc.mathucan = D_hoadonbuaan_chitiet.mathucan  where D_hoadonbuaan_chitiet.mathucan=" + drow["mathucan"] + " and Format(ngayxuat, 'Short Date') in ('" + t2.Date.ToShortDateString() + "') and loaitre ='" + cboLoaihinh.SelectedItem.ToString() + "'");
                     if (dtChitiethoadon.Rows.Count > 0)
-                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Rows[0]["soluong"].ToString()) + "</Data></Cell>\n";
+                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Compute("Sum(soluong)", "").ToString()) + "</Data></Cell>\n";
                     else
                         body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"String\"></Data></Cell>\n";
 
                     dtChitiethoadon = T_Pro.getData("SELECT ((soluong + soluong_kho)* tylequydoi) as soluongtinh, (soluong + soluong_kho) as soluong from (D_hoadonbuaan_chitiet inner join D_hoadonbuaan on D_hoadonbuaan_chitiet.sohoadon = D_hoadonbuaan.id) inner join D_thanhphanhoahoc on D_thanhphanhoahoc.mathucan = D_hoadonbuaan_chitiet.mathucan  where D_hoadonbuaan_chitiet.mathucan=" + drow["mathucan"] + " and Format(ngayxuat, 'Short Date') in ('" + t3.Date.ToShortDateString() + "') and loaitre ='" + cboLoaihinh.SelectedItem.ToString() + "'");
                     if (dtChitiethoadon.Rows.Count > 0)
-                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Rows[0]["soluong"].ToString()) + "</Data></Cell>\n";
+                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Compute("Sum(soluong)", "").ToString()) + "</Data></Cell>\n";
                     else
                         body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"String\"></Data></Cell>\n";
 
                     dtChitiethoadon = T_Pro.getData("SELECT ((soluong + soluong_kho)* tylequydoi) as soluongtinh, (soluong + soluong_kho) as soluong from (D_hoadonbuaan_chitiet inner join D_hoadonbuaan on D_hoadonbuaan_chitiet.sohoadon = D_hoadonbuaan.id) inner join D_thanhphanhoahoc on D_thanhphanhoahoc.mathucan = D_hoadonbuaan_chitiet.mathucan  where D_hoadonbuaan_chitiet.mathucan=" + drow["mathucan"] + " and Format(ngayxuat, 'Short Date') in ('" + t4.Date.ToShortDateString() + "') and loaitre ='" + cboLoaihinh.SelectedItem.ToString() + "'");
                     if (dtChitiethoadon.Rows.Count > 0)
-                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Rows[0]["soluong"].ToString()) + "</Data></Cell>\n";
+                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Compute("Sum(soluong)", "").ToString()) + "</Data></Cell>\n";
                     else
                         body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"String\"></Data></Cell>\n";
 
                     dtChitiethoadon = T_Pro.getData("SELECT ((soluong + soluong_kho)* tylequydoi) as soluongtinh, (soluong + soluong_kho) as soluong from (D_hoadonbuaan_chitiet inner join D_hoadonbuaan on D_hoadonbuaan_chitiet.sohoadon = D_hoadonbuaan.id) inner join D_thanhphanhoahoc on D_thanhphanhoahoc.mathucan = D_hoadonbuaan_chitiet.mathucan  where D_hoadonbuaan_chitiet.mathucan=" + drow["mathucan"] + " and Format(ngayxuat, 'Short Date') in ('" + t5.Date.ToShortDateString() + "') and loaitre ='" + cboLoaihinh.SelectedItem.ToString() + "'");
                     if (dtChitiethoadon.Rows.Count > 0)
-                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Rows[0]["soluong"].ToString()) + "</Data></Cell>\n";
+                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Compute("Sum(soluong)", "").ToString()) + "</Data></Cell>\n";
                     else
                         body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"String\"></Data></Cell>\n";
 
                     dtChitiethoadon = T_Pro.getData("SELECT ((soluong + soluong_kho) * tylequydoi) as soluongtinh, (soluong + soluong_kho) as soluong from (D_hoadonbuaan_chitiet inner join D_hoadonbuaan on D_hoadonbuaan_chitiet.sohoadon = D_hoadonbuaan.id) inner join D_thanhphanhoahoc on D_thanhphanhoahoc.mathucan = D_hoadonbuaan_chitiet.mathucan  where D_hoadonbuaan_chitiet.mathucan=" + drow["mathucan"] + " and Format(ngayxuat, 'Short Date') in ('" + t6.Date.ToShortDateString() + "') and loaitre ='" + cboLoaihinh.SelectedItem.ToString() + "'");
                     if (dtChitiethoadon.Rows.Count > 0)
-                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Rows[0]["soluong"].ToString()) + "</Data></Cell>\n";
+                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Compute("Sum(soluong)", "").ToString()) + "</Data></Cell>\n";
                     else
                         body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"String\"></Data></Cell>\n";
 
                     dtChitiethoadon = T_Pro.getData("SELECT ((soluong + soluong_kho) * tylequydoi ) as soluongtinh, (soluong + soluong_kho) as soluong from (D_hoadonbuaan_chitiet inner join D_hoadonbuaan on D_hoadonbuaan_chitiet.sohoadon = D_hoadonbuaan.id) inner join D_thanhphanhoahoc on D_thanhphanhoahoc.mathucan = D_hoadonbuaan_chitiet.mathucan  where D_hoadonbuaan_chitiet.mathucan=" + drow["mathucan"] + " and Format(ngayxuat, 'Short Date') in ('" + t7.Date.ToShortDateString() + "') and loaitre ='" + cboLoaihinh.SelectedItem.ToString() + "'");
                     if (dtChitiethoadon.Rows.Count > 0)
-                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Rows[0]["soluong"].ToString()) + "</Data></Cell>\n";
+                        body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"Number\">" + double.Parse(dtChitiethoadon.Compute("Sum(soluong)", "").ToString()) + "</Data></Cell>\n";
                     else
                         body += "<Cell ss:StyleID=\"s89\"><Data ss:Type=\"String\"></Data></Cell>\n";
 

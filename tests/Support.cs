@@ -33,13 +33,19 @@ namespace qlmamnon.Tests
         /// </summary>
         public static int AddMeal(DateTime day, string loai, string loaitre, int sosuat, double dinhmuc, params double[][] lines)
         {
+            return AddMeal(day, loai, loaitre, sosuat, dinhmuc, 0, 0, lines);
+        }
+
+        /// <summary>The same, with the day's opening balance (sodudaungay) and the meal's money total (tongtien).</summary>
+        public static int AddMeal(DateTime day, string loai, string loaitre, int sosuat, double dinhmuc, double sodudaungay, double tongtien, params double[][] lines)
+        {
             var t = new T_Process();
             DataTable hd = t.getData("select * from D_hoadonbuaan where id = -1");
             DataRow row = hd.NewRow();
             int id = Convert.ToInt32("0" + t.getOneData("select max(id) from D_hoadonbuaan")) + 1;
             row["id"] = id; row["ngayxuat"] = day.Date; row["loai"] = loai; row["loaitre"] = loaitre;
-            row["sosuat"] = sosuat; row["dinhmuc"] = dinhmuc; row["sodudaungay"] = 0; row["tongtien"] = 0;
-            row["buachinh"] = "Cơm"; row["buachinh1"] = "Canh"; row["buaphu"] = "Sữa";
+            row["sosuat"] = sosuat; row["dinhmuc"] = dinhmuc; row["sodudaungay"] = sodudaungay; row["tongtien"] = tongtien;
+            row["buachinh"] = "Cơm"; row["buachinh1"] = "Canh"; row["buaphu"] = "Sữa"; row["plg_cungcap"] = "15:25:60";
             hd.Rows.Add(row);
             DataTable foods = t.getData("select mathucan, manhom, tenthucan from D_thanhphanhoahoc");
             DataTable chitiet = t.getData("select * from D_hoadonbuaan_chitiet where sohoadon = -1");

@@ -84,7 +84,7 @@ namespace qlmamnon.MyProcess
                 CnCmd.Connection = Cn;
                 CnCmd.CommandText = sql2;
                 CnCmd.Parameters.Add("@TenTinh", OleDbType.VarWChar).Value = nameTinh ?? "";
-                retValue = int.Parse(CnCmd.ExecuteScalar().ToString());
+                retValue = CnCmd.ExecuteNonQuery();
                 CloseCn();
                 return retValue;
             }

@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -364,7 +365,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 if (IsDataRow(value))
-                    Focus(value);
+                    FocusRow(value);
             }
         }
 
@@ -444,7 +445,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return field == null ? null : field.GetValue(row);
         }
 
-        void Focus(int rowHandle)
+        void FocusRow(int rowHandle)
         {
             if (rowHandle == focusedRowHandle)
                 return;
@@ -459,33 +460,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focusedRowHandle));
         }
 
-        /// <summary>The columns to show, in order: the visible ones, or every field when the view has no columns.</summary>
+        /// <summary>The visible columns in the order they show.</summary>
         internal virtual List<GridColumn> ShownColumns()
         {
-            List<GridColumn> shown = new List<GridColumn>();
-            foreach (GridColumn column in Columns)
-                if (column.Visible)
-                    shown.Add(column);
-            // A stable sort: VisibleIndex first, then the order of Columns.
-            List<GridColumn> ordered = new List<GridColumn>(shown);
-            shown.Sort((a, b) =>
-            {
-                int byIndex = ShownIndex(a).CompareTo(ShownIndex(b));
-                return byIndex != 0 ? byIndex : ordered.IndexOf(a).CompareTo(ordered.IndexOf(b));
-            });
-            return shown;
-        }
-
-        static int ShownIndex(GridColumn column)
-        {
-            return column.VisibleIndex < 0 ? int.MaxValue : column.VisibleIndex;
+            // OrderBy is stable: VisibleIndex first, then the order of Columns.
+            return Columns.Where(column => column.Visible)
+                .OrderBy(column => column.VisibleIndex < 0 ? int.MaxValue : column.VisibleIndex)
+                .ToList();
         }
 
         GridControl ShowingControl()
         {
-            return GridControl != null && GridControl.Grid != null && GridControl.MainView == this ? GridControl : null;
+            return GridControl != null && GridControl.MainView == this ? GridControl : null;
         }
 
+        /// <summary>Rebuilds the DataGridView; a view without columns shows every field of the source.</summary>
         internal override void RefreshGrid()
         {
             GridControl control = ShowingControl();
@@ -565,11 +554,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The user moved to another row of the DataGridView.</summary>
         internal void OnGridCurrentCellChanged()
         {
-            if (syncing || ShowingControl() == null)
+            GridControl control = ShowingControl();
+            if (syncing || control == null)
                 return;
-            DataGridViewCell cell = ShowingControl().Grid.CurrentCell;
+            DataGridViewCell cell = control.Grid.CurrentCell;
             if (cell != null && IsDataRow(cell.RowIndex))
-                Focus(cell.RowIndex);
+                FocusRow(cell.RowIndex);
         }
     }
 
