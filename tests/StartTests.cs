@@ -26,13 +26,13 @@ namespace qlmamnon.Tests
             TestDb.AddMeal(new DateTime(2026, 12, 7), "trua", "Mẫu giáo", 40, 15000, new[] { 1, 0, 0, 2.0, 18000 });
             using (var main = new frmUpdateDataBase())
                 Ui.Call(main, "frmUpdateDataBase_Load", main, EventArgs.Empty);
-            Assert.Equal(48.0, Convert.ToDouble(t.getOneData("select soluong from D_kho where mathucan = 1")));
+            Assert.Equal(48.0, Convert.ToDouble(t.getData("select mathucan, soluong from D_kho").Select("mathucan = 1")[0]["soluong"]));
             Assert.Equal(8, Convert.ToInt32(t.getOneData("select count(*) from D_thanhphanhoahoc")));
             Assert.Equal(1, Convert.ToInt32(t.getOneData("select count(*) from T_admin")));
-            var months = t.getData("select thang, nam from T_namhoc_thang where namhoc = " + t.namhoc + " order by nam, thang");
-            Assert.Equal(12, months.Rows.Count);
-            Assert.Equal(new[] { 9, t.namhoc, 8, t.namhoc + 1 }, new[] { Convert.ToInt32(months.Rows[0]["thang"]), Convert.ToInt32(months.Rows[0]["nam"]),
-                Convert.ToInt32(months.Rows[11]["thang"]), Convert.ToInt32(months.Rows[11]["nam"]) });
+            var months = t.getData("select namhoc, thang, nam from T_namhoc_thang order by nam, thang").Select("namhoc = " + t.namhoc);
+            Assert.Equal(12, months.Length);
+            Assert.Equal(new[] { 9, t.namhoc, 8, t.namhoc + 1 }, new[] { Convert.ToInt32(months[0]["thang"]), Convert.ToInt32(months[0]["nam"]),
+                Convert.ToInt32(months[11]["thang"]), Convert.ToInt32(months[11]["nam"]) });
         }
 
         [Fact]

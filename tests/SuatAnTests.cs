@@ -60,10 +60,10 @@ namespace qlmamnon.Tests
             // 40 x 15000 - 192000 = 458000. Demand 25 x 4, 20 x 9, 97.5 x 4 of 670.
             Assert.Equal(new object[] { 14984.6, 374.6, 670.0, 55.9, 37.3, 62.7, 192000.0, 458000.0, "13.3:6.5:80.2", "14.9:26.9:58.2" },
                 new[] { "ktx", "ktb", "kyc", "kdat", "pdv", "ptv", "tongtien", "soducuoingay", "plg_cungcap", "plg_nhucau" }.Select(c => hd[c]));
-            DataTable lines = t.getData("select mathucan, soluong_kho, laytukho from D_hoadonbuaan_chitiet where sohoadon=" + id + " order by mathucan");
-            Assert.Equal(new object[] { 1L, 2.0, true, 2L, 0.0, false }, lines.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            DataRow[] lines = t.getData("select mathucan, soluong_kho, laytukho, sohoadon from D_hoadonbuaan_chitiet").Select("sohoadon = " + id, "mathucan");
+            Assert.Equal(new object[] { 1L, 2.0, true, 2L, 0.0, false }, lines.SelectMany(r => r.ItemArray.Take(3)));
             // The delete gave back 1 kg, the edited meal takes 2: 50 - 2, with the meal's slip.
-            Assert.Equal(48.0, t.getOneData("select soluong from D_kho where mathucan=1"));
+            Assert.Equal(48.0, t.getData("select mathucan, soluong from D_kho").Select("mathucan = 1")[0]["soluong"]);
             DataTable slip = t.getData("select D_Danhsachhoadon.sohoadonbuaan, D_chitiethoadon.mathucan, D_chitiethoadon.soluong, D_chitiethoadon.dongia from D_Danhsachhoadon inner join D_chitiethoadon on D_chitiethoadon.sohoadon = D_Danhsachhoadon.id");
             Assert.Equal(new object[] { (long)id, 1L, 2.0, 18000.0 }, slip.Rows.Cast<DataRow>().Single().ItemArray);
         }
@@ -88,7 +88,7 @@ namespace qlmamnon.Tests
             Assert.Equal(new[] { "Số suất phải là số nguyên lớn hơn 0", "Số suất phải là số nguyên lớn hơn 0", "Định mức phải là số" }, messages);
             Assert.Equal(0L, t.getOneData("select count(*) from D_hoadonbuaan"));
             Assert.Equal(0L, t.getOneData("select count(*) from D_Danhsachhoadon"));
-            Assert.Equal(50.0, t.getOneData("select soluong from D_kho where mathucan=1"));
+            Assert.Equal(50.0, t.getData("select mathucan, soluong from D_kho").Select("mathucan = 1")[0]["soluong"]);
         }
     }
 }

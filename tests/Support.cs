@@ -40,7 +40,7 @@ namespace qlmamnon.Tests
         public static int AddMeal(DateTime day, string loai, string loaitre, int sosuat, double dinhmuc, double sodudaungay, double tongtien, params double[][] lines)
         {
             var t = new T_Process();
-            DataTable hd = t.getData("select * from D_hoadonbuaan where id = -1");
+            DataTable hd = t.getData("select * from D_hoadonbuaan where (1=0)");
             DataRow row = hd.NewRow();
             int id = Convert.ToInt32("0" + t.getOneData("select max(id) from D_hoadonbuaan")) + 1;
             row["id"] = id; row["ngayxuat"] = day.Date; row["loai"] = loai; row["loaitre"] = loaitre;
@@ -48,7 +48,7 @@ namespace qlmamnon.Tests
             row["buachinh"] = "Cơm"; row["buachinh1"] = "Canh"; row["buaphu"] = "Sữa"; row["plg_cungcap"] = "15:25:60";
             hd.Rows.Add(row);
             DataTable foods = t.getData("select mathucan, manhom, tenthucan from D_thanhphanhoahoc");
-            DataTable chitiet = t.getData("select * from D_hoadonbuaan_chitiet where sohoadon = -1");
+            DataTable chitiet = t.getData("select * from D_hoadonbuaan_chitiet where (1=0)");
             foreach (double[] line in lines)
             {
                 DataRow food = foods.Select("mathucan = " + line[0])[0];
