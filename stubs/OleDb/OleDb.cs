@@ -16,6 +16,7 @@ namespace System.Data.OleDb
     {
         internal SqliteConnection Sqlite;
         public string ConnectionString { get; set; }
+        static OleDbConnection() { SqliteFunction.RegisterFunction(typeof(JetFormat)); }
         public OleDbConnection() { }
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
         public ConnectionState State { get { return Sqlite == null ? ConnectionState.Closed : Sqlite.State; } }
@@ -29,7 +30,6 @@ namespace System.Data.OleDb
             file = file.Replace("|DataDirectory|", folder.TrimEnd('/', '\\') + "\\").Replace('\\', IO.Path.DirectorySeparatorChar);
             Sqlite = new SqliteConnection("Data Source=" + file + ";Version=3");
             Sqlite.Open();
-            SqliteFunction.RegisterFunction(typeof(JetFormat));
         }
 
         public void Close()
