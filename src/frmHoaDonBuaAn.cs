@@ -652,12 +652,12 @@ namespace qlmamnon
 
 
                 // #…# is the Access/Jet date literal form. ORDER BY ID DESC makes drRows[0] the
-                // meal with the highest id when a day has several of one kind.
+                // meal with the highest id among the chosen group's meals of one kind that day.
                 DataTable dtHD = T_Pro.getData("SELECT * FROM D_hoadonbuaan WHERE ngayxuat=#" + Validation.stdDate(Convert.ToDateTime(drHD["ngayxuat"].ToString()).ToShortDateString()) + "# ORDER BY ID DESC");
                 string content = "";
                 string genData = "";
 
-                DataRow[] drRows = dtHD.Select("loai='sang'");
+                DataRow[] drRows = dtHD.Select("loai='sang' and loaitre='" + cboLoaihinh.Text.Replace("'", "''") + "'");
                 if (drRows.Length > 0)
                 {
                     // genData is still empty here, so += behaves like the = used for the later
@@ -676,7 +676,7 @@ namespace qlmamnon
                     content += genData;
                     content += genContent(drRows[0]);
                 }
-                drRows = dtHD.Select("loai='trua'");
+                drRows = dtHD.Select("loai='trua' and loaitre='" + cboLoaihinh.Text.Replace("'", "''") + "'");
                 if (drRows.Length > 0)
                 {
 
@@ -694,7 +694,7 @@ namespace qlmamnon
                     content += genData;
                     content += genContent(drRows[0]);
                 }
-                drRows = dtHD.Select("loai='toi'");
+                drRows = dtHD.Select("loai='toi' and loaitre='" + cboLoaihinh.Text.Replace("'", "''") + "'");
                 if (drRows.Length > 0)
                 {
                     genData = @" <Row>    <Cell ss:StyleID=""s68""><Data ss:Type=""String"">{loai}:</Data></Cell>    <Cell ss:StyleID=""s69""/>    <Cell ss:StyleID=""s69""/>    <Cell><Data ss:Type=""String"">Số trẻ: {tongtre}</Data></Cell>    <Cell ss:StyleID=""s69""/>    <Cell ss:StyleID=""s69""/>    <Cell ss:StyleID=""s69""/>    <Cell ss:StyleID=""s68""><Data ss:Type=""String"">Số tiền mỗi trẻ: {dinhmuc}</Data></Cell>    <Cell ss:Index=""10"" ss:StyleID=""s69""/>    <Cell ss:StyleID=""s69""/>    <Cell ss:StyleID=""s69""/>   </Row>   <Row>    <Cell ss:StyleID=""s69""><Data ss:Type=""String"">Tổng tiền bữa ăn: {tongan}</Data></Cell>    <Cell ss:Index=""7"" ss:StyleID=""s69""><Data ss:Type=""String"">Tổng tiền được chi: {tongchi}</Data></Cell>    <Cell ss:Index=""12"" ss:StyleID=""s69""/>   </Row>   <Row>    <Cell ss:Index=""2"" ss:StyleID=""s69""/>    <Cell ss:Index=""5"" ss:StyleID=""s69""/>    <Cell ss:StyleID=""s69""/>    <Cell ss:Index=""8"" ss:StyleID=""s63""/>    <Cell ss:StyleID=""s63""/>    <Cell ss:StyleID=""s63""/>    <Cell ss:StyleID=""s63""/>    <Cell ss:StyleID=""s63""/>   </Row>   <Row ss:AutoFitHeight=""0"" ss:Height=""20.25"">    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093184""><Data ss:Type=""String"">STT</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093204""><Data ss:Type=""String"">Tên thực phẩm</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093224""><Data ss:Type=""String"">Năng lượng (Kcal)</Data></Cell>    <Cell ss:MergeAcross=""1"" ss:StyleID=""m31093244""><Data ss:Type=""String"">Đạm (g)</Data></Cell>    <Cell ss:MergeAcross=""1"" ss:StyleID=""m31093264""><Data ss:Type=""String"">Béo (g)</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093284""><Data ss:Type=""String"">Đường bột (g)</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093408""><Data ss:Type=""String"">Trọng lượng tịnh</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093428""><Data ss:Type=""String"">Trọng lượng thực tế</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093448""><Data ss:Type=""String"">Đơn giá (đ/kg)</Data></Cell>    <Cell ss:MergeDown=""1"" ss:StyleID=""m31093468""><Data ss:Type=""String"">Thành tiền (đ)</Data></Cell>   </Row>   <Row ss:AutoFitHeight=""0"" ss:Height=""18"">    <Cell ss:Index=""4"" ss:StyleID=""s90""><Data ss:Type=""String"">ĐV</Data></Cell>    <Cell ss:StyleID=""s90""><Data ss:Type=""String"">TV</Data></Cell>    <Cell ss:StyleID=""s90""><Data ss:Type=""String"">ĐV</Data></Cell>    <Cell ss:StyleID=""s90""><Data ss:Type=""String"">TV</Data></Cell>   </Row>";

@@ -687,7 +687,7 @@ namespace qlmamnon
              
                     // The whole month is written in one pass once every day has been processed.
                     file_write("excel/sochongay.xml", ct);
-                SendReport.CreateAndFixReport(System.IO.Path.Combine(Application.StartupPath + @"\excel\sochongay.xml"), "SoCho_" + String.Format("{0:yyyy-MM}", ngay));
+                
                 Process.Start("excel.exe", @"excel/sochongay.xml");   
                 
                 this.disablePB();

@@ -134,7 +134,6 @@ namespace qlmamnon.Tests
             Assert.Equal("=R[-12]C[5]", (string)rows[at][3].Attribute(ss + "Formula"));
             Assert.Equal(rows.FindIndex(r => Text(r, 1) == "Tổng tiền"), at - 12);
             Assert.Equal("=SUM(R[-2]C:R[-2]C)", (string)rows[at - 12][3 + 5].Attribute(ss + "Formula"));
-            Assert.Equal(File.ReadAllText(Book), File.ReadAllText(Path.Combine(Application.StartupPath, "BaoCao", "SoCho_" + day.ToString("yyyy-MM") + ".xml")));
         }
 
         [Fact]

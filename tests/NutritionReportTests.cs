@@ -73,10 +73,14 @@ namespace qlmamnon.Tests
             TestDb.Fresh();
             TestDb.AddMeal(new DateTime(2026, 12, 13), "trua", "Mẫu giáo", 38, 15000, new[] { 7, 0.5, 45000, 0.5, 45000 });
             TestDb.AddMeal(new DateTime(2026, 12, 13), "sang", "Mẫu giáo", 40, 8000, new[] { 7, 0.2, 45000, 0, 0 }, new[] { 1, 2.0, 18000, 0, 0 });
+            TestDb.AddMeal(new DateTime(2026, 12, 13), "trua", "Nhà trẻ", 20, 14000, new[] { 2, 1.0, 120000, 0, 0 });
             string[][] rows = Report(0, 0, "báoCáoDinhDưỡngCácBữaTrongNgàyToolStripMenuItem", "bcdc_tonghop.xml");
             Assert.Contains(rows, r => r.Contains("BÁO CÁO DINH DƯỠNG TRONG NGÀY - MẪU GIÁO"));
             Assert.Contains(rows, r => r.Contains("Thứ chủ nhật, ngày 13/12/2026"));
             Assert.Equal(new[] { "BỮA SÁNG:", "BỮA TRƯA:" }, rows.Where(r => r.Length > 0 && r[0].StartsWith("BỮA")).Select(r => r[0]));
+            // the Nhà trẻ lunch, entered last, is not in the Mẫu giáo report
+            Assert.Equal(new[] { "Số trẻ: 40", "Số trẻ: 38" }, rows.SelectMany(r => r).Where(c => c.StartsWith("Số trẻ")));
+            Assert.DoesNotContain(rows, r => r.Contains("Thịt lợn nạc"));
             // oil 0.2 kg at breakfast, 1 kg at lunch; demand of 40 and 38 children
             Assert.Equal(new[] { "1794", "8970" }, rows.Where(r => r.Length > 1 && r[1] == "Dầu ăn").Select(r => r[2]));
             Assert.Equal(new[] { "26800", "25460" }, rows.Where(r => r.Length > 1 && r[0] == "Nhu cầu").Select(r => r[1]));
