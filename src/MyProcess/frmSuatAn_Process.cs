@@ -106,28 +106,5 @@ namespace qlmamnon.MyProcess
             }
             Run("INSERT INTO " + table + " (" + names + ") VALUES (" + values + ")", args);
         }
-
-        OleDbCommand Command(string sql, object[] args)
-        {
-            OleDbCommand CnCmd = new OleDbCommand();
-            CnCmd.Connection = Cn;
-            CnCmd.CommandText = sql;
-            for (int i = 0; i < args.Length; i += 2)
-                CnCmd.Parameters.Add((string)args[i], TypeOf(args[i + 1])).Value = args[i + 1];
-            return CnCmd;
-        }
-
-        int Run(string sql, params object[] args) { return Command(sql, args).ExecuteNonQuery(); }
-
-        object Scalar(string sql, params object[] args) { return Command(sql, args).ExecuteScalar(); }
-
-        static OleDbType TypeOf(object value)
-        {
-            if (value is DateTime) return OleDbType.Date;
-            if (value is bool) return OleDbType.Boolean;
-            if (value is double || value is decimal || value is float) return OleDbType.Double;
-            if (value is int || value is long || value is short) return OleDbType.Integer;
-            return OleDbType.VarWChar;
-        }
     }
 }

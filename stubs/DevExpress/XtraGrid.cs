@@ -107,26 +107,16 @@ namespace DevExpress.XtraGrid
 
         public event EventHandler Rebound;
 
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            Rebinding = true;
-            try
-            {
-                base.OnHandleCreated(e);
-            }
-            finally
-            {
-                Rebinding = false;
-            }
-            Rebound?.Invoke(this, EventArgs.Empty);
-        }
+        protected override void OnHandleCreated(EventArgs e) { Rebind(base.OnHandleCreated, e); }
 
-        protected override void OnBindingContextChanged(EventArgs e)
+        protected override void OnBindingContextChanged(EventArgs e) { Rebind(base.OnBindingContextChanged, e); }
+
+        void Rebind(Action<EventArgs> baseHandler, EventArgs e)
         {
             Rebinding = true;
             try
             {
-                base.OnBindingContextChanged(e);
+                baseHandler(e);
             }
             finally
             {
