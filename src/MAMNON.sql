@@ -10,7 +10,7 @@ CREATE TABLE D_hoadonbuaan (id COUNTER PRIMARY KEY, ngayxuat DATETIME, loai TEXT
 CREATE TABLE D_hoadonbuaan_chitiet (id COUNTER PRIMARY KEY, sohoadon INTEGER, mathucan INTEGER, manhom INTEGER, tenthucan TEXT(255), soluong DOUBLE DEFAULT 0, dongia DOUBLE DEFAULT 0, soluong_kho DOUBLE DEFAULT 0, dongia_kho DOUBLE DEFAULT 0, laytukho BIT DEFAULT 0, tonhomtruoc DOUBLE DEFAULT 0);
 CREATE TABLE D_Danhsachhoadon (id COUNTER PRIMARY KEY, sohoadonbuaan INTEGER, ngay DATETIME);
 CREATE TABLE D_chitiethoadon (id COUNTER PRIMARY KEY, sohoadon INTEGER, mathucan INTEGER, soluong DOUBLE DEFAULT 0, dongia DOUBLE DEFAULT 0);
-INSERT INTO T_admin (tendangnhap, matkhau) VALUES ('admin', 'admin');
+INSERT INTO T_admin (tendangnhap, matkhau) VALUES ('admin', '$ESBtlKaY8f9cGM/IRl/4kfaGM82j');
 INSERT INTO T_truonghoc (id, tentruong, phonggiaoduc, diachi, dienthoai, hieutruong) VALUES (1, 'Trường Mầm non Hoa Sen', 'Phòng Giáo dục và Đào tạo huyện Thanh Trì', 'Xã Tam Hiệp, huyện Thanh Trì, Hà Nội', '024 3861 2345', 'Nguyễn Thị Lan');
 INSERT INTO D_nhucautaitruong (tendotuoi, nangluong_ot, chatdam_ot, chatbeo_ot, duongbot_ot) VALUES ('Mẫu giáo', 670, 25, 20, 97.5);
 INSERT INTO D_nhucautaitruong (tendotuoi, nangluong_ot, chatdam_ot, chatbeo_ot, duongbot_ot) VALUES ('Nhà trẻ', 600, 22, 19, 85);

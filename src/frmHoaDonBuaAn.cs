@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
@@ -247,9 +248,9 @@ namespace qlmamnon
                 data = data.Replace("{loaihinh}", cboLoaihinh.Text);
                 data = data.Replace("{tongtre}", drHD["sosuat"].ToString());
                 data = data.Replace("{dinhmuc}", drHD["dinhmuc"].ToString() + " đ");
-                data = data.Replace("{buachinh1}", drHD["buachinh"].ToString());
-                data = data.Replace("{buachinh2}", drHD["buachinh1"].ToString());
-                data = data.Replace("{buaphu}", drHD["buaphu"].ToString());
+                data = data.Replace("{buachinh1}", SecurityElement.Escape(drHD["buachinh"].ToString()));
+                data = data.Replace("{buachinh2}", SecurityElement.Escape(drHD["buachinh1"].ToString()));
+                data = data.Replace("{buaphu}", SecurityElement.Escape(drHD["buaphu"].ToString()));
 
                 // tongchi is the spending allowance dinhmuc × sosuat, rounded to one decimal:
                 // 15000 × 40 = 600000.
@@ -281,7 +282,7 @@ namespace qlmamnon
                     // Each nutrient is the per-unit value × tylequydoi × gia × 10, rounded to one
                     // decimal. Example: calo 130, tylequydoi 0.9 and gia 1.5 give 130 × 0.9 × 1.5
                     // × 10 = 1755.
-                    content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + dr["tenthucan"].ToString() + "</Data></Cell>"  
+                    content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr["tenthucan"].ToString()) + "</Data></Cell>"  
                         +"\n<Cell ss:StyleID=\"s93\"><Data ss:Type=\"Number\">" + Math.Round(Convert.ToDouble("0" + dr["calo"].ToString()) * Convert.ToDouble("0" + dr["tylequydoi"].ToString()) * gia * 10, 1) + "</Data></Cell>\n";
                     // Both branches emit four cells so the row stays aligned with the header's
                     // ĐV/TV pairs. A dongvat of "True" fills the ĐV cell of protein and fat;
@@ -377,9 +378,9 @@ namespace qlmamnon
                 data = data.Replace("{loaihinh}", cboLoaihinh.Text);
                 
                 data = data.Replace("{dinhmuc}", drHD["dinhmuc"].ToString()+" đ");
-                data = data.Replace("{buachinh1}", drHD["buachinh"].ToString());
-                data = data.Replace("{buachinh2}", drHD["buachinh1"].ToString());
-                data = data.Replace("{buaphu}", drHD["buaphu"].ToString());
+                data = data.Replace("{buachinh1}", SecurityElement.Escape(drHD["buachinh"].ToString()));
+                data = data.Replace("{buachinh2}", SecurityElement.Escape(drHD["buachinh1"].ToString()));
+                data = data.Replace("{buaphu}", SecurityElement.Escape(drHD["buaphu"].ToString()));
                 file_write("excel/bcdc_mottre.xml", data);
 
                 DataTable dt = new DataTable();//thanhphanhoahoc
@@ -392,7 +393,7 @@ namespace qlmamnon
                     stt++;
 
                     gia = Convert.ToDouble("0" + dr["soluong"].ToString()) + Convert.ToDouble("0" + dr["soluong_kho"].ToString());
-                    content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s90\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"String\">" + dr["tenthucan"].ToString() + "</Data></Cell>"
+                    content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s90\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr["tenthucan"].ToString()) + "</Data></Cell>"
                         + "\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"Number\">" + Math.Round(Convert.ToDouble("0" + dr["calo"].ToString()) * Convert.ToDouble("0" + dr["tylequydoi"].ToString()) * gia * 10 / Convert.ToDouble("0" + drHD["sosuat"].ToString()) , 1) + "</Data></Cell>\n";
                     if (dr["dongvat"].ToString() == "True")
                     {
@@ -553,7 +554,7 @@ namespace qlmamnon
             {
                 stt++;
                 gia = Convert.ToDouble("0" + dr1["soluong"].ToString()) + Convert.ToDouble("0" + dr1["soluong_kho"].ToString());
-                content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + dr1["tenthucan"].ToString() + "</Data></Cell>"
+                content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr1["tenthucan"].ToString()) + "</Data></Cell>"
                     + "\n<Cell ss:StyleID=\"s93\"><Data ss:Type=\"Number\">" + Math.Round(Convert.ToDouble("0" + dr1["calo"].ToString()) * Convert.ToDouble("0" + dr1["tylequydoi"].ToString()) * gia * 10, 1) + "</Data></Cell>\n";
 
                 if (dr1["dongvat"].ToString() == "True")

@@ -1,11 +1,22 @@
 using System;
 using System.Data.OleDb;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace qlmamnon
 {
     class frmLogin_Process:qlmamnon.Common.MyConnection
     {
         public frmLogin_Process(){}
+        /// <summary>
+        /// The form matkhau keeps a password in: PBKDF2 (HMAC-SHA256) of the password, salted
+        /// with the user name, written as "$" and 28 base64 characters to fit the column's 30.
+        /// </summary>
+        internal static string Hash(string username, string password)
+        {
+            using (var kdf = new Rfc2898DeriveBytes(password, Encoding.UTF8.GetBytes("qlmamnon:" + username), 100000, HashAlgorithmName.SHA256))
+                return "$" + Convert.ToBase64String(kdf.GetBytes(21));
+        }
         /// <summary>
         /// get administrator username 
         /// return null if no user found
@@ -23,8 +34,16 @@ namespace qlmamnon
                 CnCmd.Connection = Cn;
                 CnCmd.CommandText = "SELECT tendangnhap FROM T_admin where(tendangnhap=@tendangnhap and matkhau=@matkhau)";
                 CnCmd.Parameters.Add("@tendangnhap",OleDbType.VarChar,30).Value= username;
-                CnCmd.Parameters.Add("@matkhau", OleDbType.VarChar, 30).Value = password;
+                CnCmd.Parameters.Add("@matkhau", OleDbType.VarChar, 30).Value = Hash(username, password);
                 retValue = (string)CnCmd.ExecuteScalar();
+                // A password that an earlier version kept as plain text logs in once and is then
+                // kept hashed; a text of the hash's own form is never taken as plain text.
+                if (retValue == null && !(password.Length == 29 && password.StartsWith("$")))
+                {
+                    CnCmd.Parameters[1].Value = password;
+                    retValue = (string)CnCmd.ExecuteScalar();
+                    if (retValue != null) UpdatePassword(password, username);
+                }
                 CloseCn();
                 return retValue;
             }
@@ -37,6 +56,9 @@ namespace qlmamnon
                 CloseCn();
             }
         }
+        /// <summary>
+        /// the password of Uname as matkhau keeps it (see Hash)
+        /// </summary>
         public string getPassword(string Uname)
         {
             try
@@ -74,7 +96,7 @@ namespace qlmamnon
                 OleDbCommand CnCmd = new OleDbCommand();
                 CnCmd.Connection = Cn;
                 CnCmd.CommandText = "UPDATE T_admin set matkhau=@matkhau where(tendangnhap=@tendangnhap)";
-                CnCmd.Parameters.Add("@matkhau",OleDbType.VarChar,30).Value = upass;
+                CnCmd.Parameters.Add("@matkhau",OleDbType.VarChar,30).Value = Hash(uname, upass);
                 CnCmd.Parameters.Add("@tendangnhap", OleDbType.VarChar, 30).Value = uname;
                 int retValue = CnCmd.ExecuteNonQuery();
                 CloseCn();

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Security;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -105,10 +106,12 @@ namespace qlmamnon
 
         /// <summary>
         /// Each button press starts one of two BackgroundWorkers, chosen by the radio button. The
-        /// progress bar is hidden again through disablePB when the work finishes or fails.
+        /// progress bar is hidden again through disablePB when the work finishes or fails. A press
+        /// while either worker still runs starts nothing, since both write excel/sochongay.xml.
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
         {
+            if (bgWK_ngay.IsBusy || bgWK_thang.IsBusy) return;
             if (ngay.Checked)
             {
                 pb.Visible = true;
@@ -310,8 +313,8 @@ namespace qlmamnon
                     // preschool quantity, SUM of the two, unit price, and total × price. The R1C1
                     // offsets in the formulas rely on this exact column order.
                     content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
                     String col1 = "0", col2 = "0";
                     if (rows[0]["loaitre"].ToString().Equals("Nhà trẻ")) col1 = datarow["soluong"].ToString();
 
@@ -346,8 +349,8 @@ namespace qlmamnon
 
                     content += "<Row>\n";
                     content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
                     String col1 = "0", col2 = "0";
                     if (rows[0]["loaitre"].ToString().Equals("Nhà trẻ")) col1 = datarow["soluong_kho"].ToString();
 
@@ -397,8 +400,8 @@ namespace qlmamnon
 
                     content += "<Row>\n";
                     content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
 
                     // A column is missing when every invoice of the meal belongs to one age group,
                     // so that side is written as 0.
@@ -442,8 +445,8 @@ namespace qlmamnon
 
                     content += "<Row>\n";
                     content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                    content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
 
                     content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_kho") ? Convert.ToDouble("0" + datarow["soluong_kho"].ToString()) : 0) + "</Data></Cell>\n";
                     content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao_kho") ? Convert.ToDouble("0" + datarow["soluong_Maugiao_kho"].ToString()) : 0) + "</Data></Cell>\n";
@@ -535,8 +538,8 @@ namespace qlmamnon
 
                                 content += "<Row>\n";
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row_number_ngay + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
                                 String col1 = "0", col2 = "0";
                                 if (data_hoadonbuaan.Rows[0]["loaitre"].ToString().Equals("Nhà trẻ")) col1 = datarow["soluong"].ToString();
                                 else col2 = datarow["soluong"].ToString();
@@ -563,8 +566,8 @@ namespace qlmamnon
 
                                 content += "<Row>\n";
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row_number_ngay + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
                                 String col1 = "0", col2 = "0";
                                 if (data_hoadonbuaan.Rows[0]["loaitre"].ToString().Equals("Nhà trẻ")) col1 = datarow["soluong_kho"].ToString();
                                 else col2 = datarow["soluong_kho"].ToString();
@@ -605,8 +608,8 @@ namespace qlmamnon
 
                                 content += "<Row>\n";
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row_number_ngay + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
 
                                 content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong") ? Convert.ToDouble("0" + datarow["soluong"].ToString()) : 0) + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao") ? Convert.ToDouble("0" + datarow["soluong_Maugiao"].ToString()) : 0) + "</Data></Cell>\n";
@@ -645,8 +648,8 @@ namespace qlmamnon
 
                                 content += "<Row>\n";
                                 content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"Number\">" + row_number_ngay + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + datarow["tenthucan"].ToString() + "</Data></Cell>\n";
-                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + datarow["dovitinh"].ToString() + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s66\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["tenthucan"].ToString()) + "</Data></Cell>\n";
+                                content += "<Cell ss:StyleID=\"s68\"><Data ss:Type=\"String\">" + SecurityElement.Escape(datarow["dovitinh"].ToString()) + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_kho") ? Convert.ToDouble("0" + datarow["soluong_kho"].ToString()) : 0) + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s67\"><Data ss:Type=\"Number\">" + (data_Merge.Columns.Contains("soluong_Maugiao_kho") ? Convert.ToDouble("0" + datarow["soluong_Maugiao_kho"].ToString()) : 0) + "</Data></Cell>\n";
                                 content += "<Cell ss:StyleID=\"s68\" ss:Formula=\"=SUM(RC[-2]:RC[-1])\"><Data ss:Type=\"Number\">0</Data></Cell>\n";

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
+using System.Security;
 using System.Diagnostics;
 
 
@@ -172,7 +173,7 @@ namespace qlmamnon
                 foreach (DataRow drow in dt.Rows)
                 {
                     length++;
-                    body = body + "<Row>\n<Cell ss:StyleID=\"s85\"><Data ss:Type=\"Number\">" + length + "</Data></Cell>\n<Cell ss:StyleID=\"s88\"><Data ss:Type=\"String\">" + drow["tenthucan"].ToString() + "</Data></Cell>\n";
+                    body = body + "<Row>\n<Cell ss:StyleID=\"s85\"><Data ss:Type=\"Number\">" + length + "</Data></Cell>\n<Cell ss:StyleID=\"s88\"><Data ss:Type=\"String\">" + SecurityElement.Escape(drow["tenthucan"].ToString()) + "</Data></Cell>\n";
 
                     // Each of the six day queries filters a single date. The cell shows the sum of
                     // the returned rows, so a food on several invoices that day shows its total.
@@ -391,7 +392,7 @@ namespace qlmamnon
         /// Builds one text block with morning, noon and evening menus. Each block is picked by loai
         /// = 'sang', 'trua' or 'toi', and a missing meal type is left out. Each block starts with
         /// an apostrophe, and the runs of spaces come from the template. buachinh1 is selected but
-        /// not used here.
+        /// not used here. The text is escaped for the sheet's XML.
         /// </summary>
         private string genthucdon(DataTable dt)
         {
@@ -417,7 +418,7 @@ namespace qlmamnon
                     thucdon = thucdon + "'- Tối:                                    " + "+ Bữa chính:" + dr[0]["buachinh"] + "                           + Bữa phụ:" + dr[0]["buaphu"]   ;
                 }
             }
-            return thucdon;
+            return SecurityElement.Escape(thucdon);
         }        
     }
 }

@@ -86,7 +86,7 @@ namespace qlmamnon
                 return;
             }
             frmLogin_Process login = new frmLogin_Process();
-            if (matkhau != login.getPassword(tendangnhap))
+            if (frmLogin_Process.Hash(tendangnhap, matkhau) != login.getPassword(tendangnhap))
             {
                 XtraMessageBox.Show("Mật khẩu cũ không đúng!");
                 return;

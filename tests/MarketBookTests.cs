@@ -17,8 +17,8 @@ namespace qlmamnon.Tests
         static readonly string Book = Path.Combine(Application.StartupPath, "excel", "sochongay.xml");
         readonly List<string> messages = new List<string>();
 
-        /// <summary>Opens the market book, chooses the day (or, with month, that month), clicks Xuất Excel and waits for the worker.</summary>
-        XDocument Export(DateTime day, bool month = false)
+        /// <summary>Opens the market book, chooses the day (or, with month, that month), clicks Xuất Excel (clicks times at once) and waits for the worker.</summary>
+        XDocument Export(DateTime day, bool month = false, int clicks = 1)
         {
             File.Delete(Book);
             using (var form = new frmSoCho())
@@ -31,7 +31,7 @@ namespace qlmamnon.Tests
                     Ui.Get<RadioButton>(form, "thang").Checked = true;
                     Ui.Get<ComboBox>(form, "cbo").SelectedValue = "1/" + day.Month + "/" + day.Year;
                 }
-                Ui.Call(form, "simpleButton1_Click", form, EventArgs.Empty);
+                for (int click = 0; click < clicks; click++) Ui.Call(form, "simpleButton1_Click", form, EventArgs.Empty);
                 var worker = Ui.Get<BackgroundWorker>(form, month ? "bgWK_thang" : "bgWK_ngay");
                 for (var clock = Stopwatch.StartNew(); worker.IsBusy && clock.ElapsedMilliseconds < 30000; ) Application.DoEvents();
                 Application.DoEvents();
@@ -107,6 +107,16 @@ namespace qlmamnon.Tests
             var day = new DateTime(2026, 12, 10);
             TestDb.AddMeal(day, "trua", "Mẫu giáo", 40, 15000, 250000, 36000, new[] { 1, 2.0, 18000, 0, 0 });
             Assert.Equal("250000", Footer(Rows(Export(day).Root.Element(ss + "Worksheet")), "Mang sang").Value);
+        }
+
+        [Fact]
+        public void ASecondClickWhileTheBookIsMadeStartsNoOtherExport()
+        {
+            TestDb.Fresh();
+            var day = new DateTime(2026, 12, 9);
+            TestDb.AddMeal(day, "trua", "Mẫu giáo", 40, 15000, 100000, 36000, new[] { 1, 2.0, 18000, 0, 0 });
+            Assert.Equal("9-12", (string)Export(day, clicks: 2).Root.Element(ss + "Worksheet").Attribute(ss + "Name"));
+            Assert.Empty(messages);
         }
 
         [Fact]

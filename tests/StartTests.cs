@@ -38,7 +38,8 @@ namespace qlmamnon.Tests
         [Fact]
         public void LoginAnswersEmptyWrongAndRight()
         {
-            TestDb.Fresh();
+            string stored = (string)TestDb.Fresh().getOneData("select matkhau from T_admin");
+            Assert.NotEqual("admin", stored);
             using (var dialogs = new Dialogs())
             using (var main = LoggedIn("", "admin", dialogs))
             {
@@ -47,18 +48,36 @@ namespace qlmamnon.Tests
                 Ui.Get<TextBox>(main, "txtTendangnhap").Text = "admin";
                 Ui.Get<TextBox>(main, "txtMatkhau").Text = "sai";
                 Ui.Call(main, "btnDangnhap_Click", main, EventArgs.Empty);
+                Ui.Get<TextBox>(main, "txtMatkhau").Text = stored;
+                Ui.Call(main, "btnDangnhap_Click", main, EventArgs.Empty);
                 Assert.False(Ui.Get<GroupBox>(main, "groupBox2").Enabled);
                 Ui.Get<TextBox>(main, "txtMatkhau").Text = "admin";
                 Ui.Call(main, "btnDangnhap_Click", main, EventArgs.Empty);
                 Assert.True(Ui.Get<GroupBox>(main, "groupBox2").Enabled);
-                Assert.Equal(new[] { "Chưa nhập tên đăng nhập hoặc mật khẩu!", "Sai tên đăng nhập hoặc mật khẩu!" }, dialogs.Messages);
+                Assert.Equal(new[] { "Chưa nhập tên đăng nhập hoặc mật khẩu!", "Sai tên đăng nhập hoặc mật khẩu!", "Sai tên đăng nhập hoặc mật khẩu!" }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
+        public void APlainPasswordOfAnOlderDatabaseLogsInAndIsThenKeptHashed()
+        {
+            T_Process t = TestDb.Fresh();
+            t.Execute("update T_admin set matkhau = 'cu'");
+            using (var dialogs = new Dialogs())
+            {
+                using (var main = LoggedIn("admin", "cu", dialogs))
+                    Assert.True(Ui.Get<GroupBox>(main, "groupBox2").Enabled);
+                Assert.NotEqual("cu", t.getOneData("select matkhau from T_admin"));
+                using (var again = LoggedIn("admin", "cu", dialogs))
+                    Assert.True(Ui.Get<GroupBox>(again, "groupBox2").Enabled);
+                Assert.Empty(dialogs.Messages);
             }
         }
 
         [Fact]
         public void PasswordChangeNeedsTheLoginPasswordAndANewOne()
         {
-            TestDb.Fresh();
+            T_Process t = TestDb.Fresh();
             using (var dialogs = new Dialogs())
             using (var first = LoggedIn("admin", "admin", dialogs))
             using (var second = LoggedIn("admin", "admin", dialogs))
@@ -69,6 +88,7 @@ namespace qlmamnon.Tests
                 Ui.Get<TextBox>(second, "txtMatkhaumoi").Text = "khac";
                 Ui.Call(second, "btnDoimatkhau_Click", second, EventArgs.Empty);
                 Assert.Equal(new[] { "Chưa nhập mật khẩu mới!", "Đã đổi mật khẩu!", "Mật khẩu cũ không đúng!" }, dialogs.Messages);
+                Assert.NotEqual("moi", t.getOneData("select matkhau from T_admin"));
                 using (var again = LoggedIn("admin", "moi", dialogs))
                     Assert.True(Ui.Get<GroupBox>(again, "groupBox2").Enabled);
             }
@@ -87,7 +107,7 @@ namespace qlmamnon.Tests
                 var view = Ui.Get<GridView>(main, "gridView1");
                 Assert.Equal(1, view.DataRowCount);
                 Assert.Equal("Hà Nội", view.GetRowCellValue(0, "TenTinh"));
-                Assert.Equal(new[] { "Lỗi:: getData" }, dialogs.Messages);
+                Assert.Equal(new[] { "Lỗi:: AddTinhThanh" }, dialogs.Messages);
             }
         }
 

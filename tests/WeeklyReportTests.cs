@@ -80,6 +80,20 @@ namespace qlmamnon.Tests
         }
 
         [Fact]
+        public void NamesWithAmpersandOrBracketKeepTheReportWellFormed()
+        {
+            var t = TestDb.Fresh();
+            t.Execute("update D_thanhphanhoahoc set tenthucan = 'Bí đỏ & <cà rốt>' where mathucan = 6");
+            int meal = TestDb.AddMeal(new DateTime(2026, 12, 8), "trua", "Mẫu giáo", 40, 15000, new[] { 6, 2.0, 15000, 0, 0 });
+            t.Execute("update D_hoadonbuaan set buachinh = 'Cơm & canh' where id = " + meal);
+            using (Report(new DateTime(2026, 12, 8)))
+            {
+                Assert.Equal("2", Row("Bí đỏ & <cà rốt>")[3]);
+                Assert.Contains("+ Bữa chính:Cơm & canh", XDocument.Load(File_).Root.Value);
+            }
+        }
+
+        [Fact]
         public void SundayBelongsToTheWeekEndingOnIt()
         {
             TestDb.Fresh();

@@ -90,7 +90,7 @@ namespace qlmamnon.MyProcess
             }
             catch (Exception ex)
             {
-                throw new Exception("Lỗi:: getData");
+                throw new Exception("Lỗi:: AddTinhThanh", ex);
             }
             finally { CloseCn(); }
         }
