@@ -282,7 +282,7 @@ namespace qlmamnon
                     // Each nutrient is the per-unit value × tylequydoi × gia × 10, rounded to one
                     // decimal. Example: calo 130, tylequydoi 0.9 and gia 1.5 give 130 × 0.9 × 1.5
                     // × 10 = 1755.
-                    content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr["tenthucan"].ToString()) + "</Data></Cell>"  
+                    content += "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr["tenthucan"].ToString()) + "</Data></Cell>"  
                         +"\n<Cell ss:StyleID=\"s93\"><Data ss:Type=\"Number\">" + Math.Round(Convert.ToDouble("0" + dr["calo"].ToString()) * Convert.ToDouble("0" + dr["tylequydoi"].ToString()) * gia * 10, 1) + "</Data></Cell>\n";
                     // Both branches emit four cells so the row stays aligned with the header's
                     // ĐV/TV pairs. A dongvat of "True" fills the ĐV cell of protein and fat;
@@ -348,7 +348,7 @@ namespace qlmamnon
                 file_append("excel/bcdc_tonghop.xml", data1);
                 // Path.Combine with a single element returns it unchanged. The export name ends
                 // with the invoice date formatted as yyyy-MM-dd.
-                SendReport.CreateAndFixReport(Path.Combine(new[] { Application.StartupPath + "\\excel\\bcdc_tonghop.xml" }), "DuongChatTongHop_" + (cboLoaihinh.ComboBox.SelectedValue == "Mẫu giáo" ? "MG" : "NT") + "_" + String.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString())));
+                SendReport.CreateAndFixReport(Path.Combine(Application.StartupPath + "\\excel\\bcdc_tonghop.xml"), "DuongChatTongHop_" + (cboLoaihinh.ComboBox.SelectedValue == "Mẫu giáo" ? "MG" : "NT") + "_" + String.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString())));
                 Process.Start("excel.exe", "excel/bcdc_tonghop.xml");
               
               
@@ -393,7 +393,7 @@ namespace qlmamnon
                     stt++;
 
                     gia = Convert.ToDouble("0" + dr["soluong"].ToString()) + Convert.ToDouble("0" + dr["soluong_kho"].ToString());
-                    content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s90\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr["tenthucan"].ToString()) + "</Data></Cell>"
+                    content += "<Row>\n<Cell ss:StyleID=\"s90\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr["tenthucan"].ToString()) + "</Data></Cell>"
                         + "\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"Number\">" + Math.Round(Convert.ToDouble("0" + dr["calo"].ToString()) * Convert.ToDouble("0" + dr["tylequydoi"].ToString()) * gia * 10 / Convert.ToDouble("0" + drHD["sosuat"].ToString()) , 1) + "</Data></Cell>\n";
                     if (dr["dongvat"].ToString() == "True")
                     {
@@ -448,7 +448,7 @@ namespace qlmamnon
 
 
                 file_append("excel/bcdc_mottre.xml", data1);
-                SendReport.CreateAndFixReport(Path.Combine(new[] { Application.StartupPath + "\\excel\\bcdc_mottre.xml" }), "DuongChatMotTre_" + (cboLoaihinh.ComboBox.SelectedValue == "Mẫu giáo" ? "MG" : "NT") + "_" + String.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString())));
+                SendReport.CreateAndFixReport(Path.Combine(Application.StartupPath + "\\excel\\bcdc_mottre.xml"), "DuongChatMotTre_" + (cboLoaihinh.ComboBox.SelectedValue == "Mẫu giáo" ? "MG" : "NT") + "_" + String.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString())));
                 Process.Start("excel.exe", "excel/bcdc_mottre.xml");
 
             }
@@ -554,7 +554,7 @@ namespace qlmamnon
             {
                 stt++;
                 gia = Convert.ToDouble("0" + dr1["soluong"].ToString()) + Convert.ToDouble("0" + dr1["soluong_kho"].ToString());
-                content = (content ?? "") + "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr1["tenthucan"].ToString()) + "</Data></Cell>"
+                content += "<Row>\n<Cell ss:StyleID=\"s91\"><Data ss:Type=\"Number\">" + stt + "</Data></Cell>\n<Cell ss:StyleID=\"s92\"><Data ss:Type=\"String\">" + SecurityElement.Escape(dr1["tenthucan"].ToString()) + "</Data></Cell>"
                     + "\n<Cell ss:StyleID=\"s93\"><Data ss:Type=\"Number\">" + Math.Round(Convert.ToDouble("0" + dr1["calo"].ToString()) * Convert.ToDouble("0" + dr1["tylequydoi"].ToString()) * gia * 10, 1) + "</Data></Cell>\n";
 
                 if (dr1["dongvat"].ToString() == "True")
@@ -718,7 +718,7 @@ namespace qlmamnon
 
 
                 file_append("excel/bcdc_tonghop.xml", data1);
-                SendReport.CreateAndFixReport(Path.Combine(new[] { Application.StartupPath + "\\excel\\bcdc_tonghop.xml" }), "DuongChatTongHop_" + (cboLoaihinh.ComboBox.SelectedValue == "Mẫu giáo" ? "MG" : "NT") + "_" + String.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString())));
+                SendReport.CreateAndFixReport(Path.Combine(Application.StartupPath + "\\excel\\bcdc_tonghop.xml"), "DuongChatTongHop_" + (cboLoaihinh.ComboBox.SelectedValue == "Mẫu giáo" ? "MG" : "NT") + "_" + String.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(advBandedGridView1.GetFocusedDataRow()["ngayxuat"].ToString())));
                 Process.Start("excel.exe", "excel/bcdc_tonghop.xml");
 
 
