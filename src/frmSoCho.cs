@@ -131,7 +131,7 @@ namespace qlmamnon
         string file_read(string path)
         {
             StreamReader read = new StreamReader(path);
-            string rsTxt = read.ReadToEnd().ToString();
+            string rsTxt = read.ReadToEnd();
             read.Close();
             return rsTxt;
         }

@@ -352,13 +352,13 @@ namespace qlmamnon
                     // three parts throws on the index access.
                     cungcap = dt_dinhduong.Rows[i]["plg_cungcap"].ToString().Split(':');
                     string p_cungcap, l_cungcap, g_cungcap;
-                    p_cungcap = cungcap[0].ToString().Replace("[","");
+                    p_cungcap = cungcap[0].Replace("[","");
                     p_cungcap = p_cungcap.Replace("]","");
 
-                    l_cungcap = cungcap[1].ToString().Replace("[","");
+                    l_cungcap = cungcap[1].Replace("[","");
                     l_cungcap = l_cungcap.Replace("]","");
 
-                    g_cungcap = cungcap[2].ToString().Replace("[","");
+                    g_cungcap = cungcap[2].Replace("[","");
                     g_cungcap = g_cungcap.Replace("]","");
                     tb_ptcungcap = tb_ptcungcap + double.Parse(p_cungcap);
                     tb_lcungcap = tb_lcungcap + double.Parse(l_cungcap);

@@ -57,7 +57,7 @@ namespace qlmamnon.MyProcess
                         //Them vao lop
 
                         clsD_Tinh = new D_Tinh();
-                        clsD_Tinh.Stt = (int)i;
+                        clsD_Tinh.Stt = i;
                         clsD_Tinh.Id = DataTable.Rows[i]["Id"].ToString();
                         clsD_Tinh.TenTinh = DataTable.Rows[i]["TenTinh"].ToString();
                         D_Tinh.Add(clsD_Tinh);
